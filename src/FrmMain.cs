@@ -1,0 +1,221 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Text;
+using System.Windows.Forms;
+using FangDaiWin.Model;
+using System.IO;
+using System.Threading;
+using FangDaiWin.Utils;
+using System.Runtime.CompilerServices;
+
+namespace FangDaiWin
+{
+	public partial class FrmMain : Form
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public FrmMain()
+		{
+			InitializeComponent();
+			lvwColumnSorter = new ListViewColumnSorter();
+			lvwColumnSorter.SortOrder = SortOrder.None;
+			lvLoan.ListViewItemSorter = lvwColumnSorter;
+			_upgradeUrl = "";
+			_message = "";
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void initLoansData()
+		{
+			string path = (string)AppDomain.CurrentDomain.GetData("DataDirectory") + "/loans.txt";
+			lvLoan.Items.Clear();
+			lvwColumnSorter.SortOrder = SortOrder.None;
+			if (!File.Exists(path))
+				return;
+			using (StreamReader sr = new StreamReader(path, Encoding.UTF8))
+			{
+				string strLine;
+				while ((strLine = sr.ReadLine()) != null)
+				{
+					LoanInfo loanInfo = getLoanInfoFromLine(strLine);
+					ListViewItem lvi = newListViewItem(loanInfo);
+					lvLoan.Items.Add(lvi);
+				}
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void saveLoansData()
+		{
+			try
+			{
+				string fn = (string)AppDomain.CurrentDomain.GetData("DataDirectory") + "/loans.txt";
+				if (File.Exists(fn))
+					File.Delete(fn);
+				using (FileStream fs = new FileStream(fn, FileMode.Create))
+				using (StreamWriter sw = new StreamWriter(fs))
+				{
+					foreach (ListViewItem lvi in lvLoan.Items)
+					{
+						LoanInfo loanInfo = (LoanInfo)lvi.Tag;
+						sw.WriteLine(getLineFromLoadInfo(loanInfo));
+					}
+					sw.Close();
+				}
+			}
+			catch { }
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string getLineFromLoadInfo(LoanInfo loanInfo)
+		{
+			return "" +
+				loanInfo.sType.ToString() + "\t" +
+				loanInfo.hLoan.ToString() + "\t" +
+				loanInfo.sTime.ToString("yyyy-MM-dd") + "\t" +
+				loanInfo.hRate + "\t" +
+				loanInfo.fRate + "\t" +
+				loanInfo.Month.ToString() + "\t" +
+				loanInfo.Note + "\t" +
+				loanInfo.Flags.ToString();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private LoanInfo getLoanInfoFromLine(string strLine)
+		{
+			LoanInfo loanInfo = new LoanInfo();
+			string[] values = strLine.Split(new char[] { '\t' }, StringSplitOptions.RemoveEmptyEntries);
+			loanInfo.sType = (LoanType)(values[0] == "商贷" ? 0 : 1);
+			loanInfo.hLoan = double.Parse(values[1]);
+			loanInfo.sTime = DateTime.Parse(values[2]);
+			loanInfo.hRate = float.Parse(values[3]);
+			loanInfo.fRate = float.Parse(values[4]);
+			loanInfo.Month = Int32.Parse(values[5]);
+			loanInfo.Note = values[6];
+			loanInfo.Flags = UInt64.Parse(values[7]);
+			return loanInfo;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FrmMain_Load(object sender, EventArgs e)
+		{
+			initLoanListView();
+			initLoanDetailListView();
+			initLoansData();
+			initMoreOnlines();
+			new Thread(new ThreadStart(upgradeCheckService)).Start();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void upgradeCheckService()
+		{
+			string link = "", message = "";
+			if (HtmlHelper.NeedUpGrade(1, ref link, ref message))
+			{
+				_upgradeUrl = link;
+				_message = message;
+			}
+		}
+
+		#region 关联网站
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void initMoreOnlines()
+		{
+			btnMoreOnlines.DropDownItems.Clear();
+			Dictionary<string, string> webList = new Dictionary<string, string>();
+			webList.Add("国网房贷计算器", "http://fang.loan.ifeng.com/");
+			webList.Add("驼妈房贷计算器", "http://www.tmsf.com/");
+			webList.Add("幸福房贷计算器", "http://calc.example/");
+			webList.Add("温岭房贷计算器", "http://calc.example/");
+			webList.Add("台州房贷计算器", "http://calc.example/");
+			webList.Add("房贷游戏开发进度", "http://tracker.example/browse/FD-16");
+			webList.Add("苦乐人生", "http://blog.example/");
+
+			foreach (string key in webList.Keys)
+			{
+				ToolStripMenuItem moItem = new ToolStripMenuItem();
+				moItem.Text = key;
+				moItem.Tag = webList[key];
+				moItem.Click += new EventHandler(onlineCalcMenuItem_Click);
+				btnMoreOnlines.DropDownItems.Add(moItem);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void onlineCalcMenuItem_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				this.Cursor = Cursors.WaitCursor;
+				ToolStripMenuItem ts = (ToolStripMenuItem)sender;
+				System.Diagnostics.Process.Start((string)ts.Tag);
+			}
+			catch { return; }
+			finally { this.Cursor = Cursors.Default; }
+		}
+
+		#endregion
+
+		#region 贷款相关的设置
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void initLoanListView()
+		{
+			lvLoan.Columns.Clear();
+			ColumnHeader ch;
+			ch = new ColumnHeader(); ch.Text = "贷款类型"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
+			ch = new ColumnHeader(); ch.Text = "贷款金额(万)"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
+			ch = new ColumnHeader(); ch.Text = "开始时间"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
+			ch = new ColumnHeader(); ch.Text = "总月份"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
+			ch = new ColumnHeader(); ch.Text = "浮动利率(%)"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
+			ch = new ColumnHeader(); ch.Text = "固定利率(%)"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
+			ch = new ColumnHeader(); ch.Text = "月总还款额"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
+			ch = new ColumnHeader(); ch.Text = "结束时间"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
+			lvLoan.MouseDoubleClick += new MouseEventHandler(LvLoan_MouseDoubleClick);
+			lvLoan.AllowDrop = true;
+			lvLoan.ItemDrag += new ItemDragEventHandler(lvLoan_ItemDrag);
+			lvLoan.DragEnter += new DragEventHandler(lvLoan_DragEnter);
+			lvLoan.DragDrop += new DragEventHandler(lvLoan_DragDrop);
+			lvLoan.DragOver += new DragEventHandler(lvLoan_DragOver);
+			lvLoan.ColumnClick += new ColumnClickEventHandler(lvLoan_ColumnClick);
+			lvLoan.KeyDown += new KeyEventHandler(lvLoan_KeyDown);
+			lvLoan.KeyUp += new KeyEventHandler(lvLoan_KeyUp);
+			lvLoan.SelectedIndexChanged += new EventHandler(lvLoan_SelectedIndexChanged);
+		}
+		#endregion
+
+		private ListViewColumnSorter lvwColumnSorter;
+		private volatile string _upgradeUrl;
+		private volatile string _message;
+		private volatile int _timerIndex;
+		private IContainer components;
+		private MenuStrip menuStrip1;
+		private StatusStrip statusStrip1;
+		private ToolStripMenuItem mFile;
+		private ToolStripMenuItem mFile_Exit;
+		private ToolStripMenuItem mHelp;
+		private ContextMenuStrip cMenuLoan;
+		private ToolStripMenuItem cMenuLoan_Del;
+		private ToolStripMenuItem cMenuLoan_Clear;
+		private ToolStripMenuItem cMenuLoan_Export;
+		private ToolStripMenuItem mHelp_Home;
+		private ToolStripStatusLabel toolStripStatusLabel1;
+		private ContextMenuStrip cMenuDetail;
+		private ToolStripMenuItem cMenuDetail_Export;
+		private ToolStripSeparator toolStripMenuItem2;
+		private ToolStrip toolStrip1;
+		private ToolStripButton btnNew;
+		private Panel panel1;
+		private ListView lvDetail;
+		private Splitter splitter1;
+		private ListView lvLoan;
+		private ToolStripMenuItem cMenuLoan_Open;
+		private ToolStripSeparator toolStripSeparator1;
+		private ToolStripButton toolStripButton2;
+		private ToolStripDropDownButton btnMoreOnlines;
+		private ImageList imageList1;
+		private ToolStripMenuItem mTool;
+		private ToolStripMenuItem mTool_DetailHide;
+		private System.Windows.Forms.Timer timerUpgrade;
+	}
+}

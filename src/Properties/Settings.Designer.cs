@@ -1,0 +1,28 @@
+namespace FangDaiWin.Properties
+{
+   [global::System.Runtime.CompilerServices.CompilerGenerated()]
+   [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "14.0.0.0")]
+   internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
+   {
+      [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+      private static global::FangDaiWin.Properties.Settings defaultInstance;
+
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public Settings()
+      {
+      }
+
+      public static global::FangDaiWin.Properties.Settings Default
+      {
+         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get
+         {
+            return defaultInstance;
+         }
+      }
+
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]static Settings()
+      {
+         defaultInstance = ((global::FangDaiWin.Properties.Settings)(global::System.Configuration.SettingsBase.Synchronized(new global::FangDaiWin.Properties.Settings())));
+      }
+   }
+}
