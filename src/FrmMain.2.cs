@@ -51,7 +51,7 @@ namespace FangDaiWin
     private ListViewItem newListViewItem(LoanInfo loanInfo)
     {
       ListViewItem item = new ListViewItem();
-      if (loanInfo.SelectReturnType == 0)
+      if (loanInfo.Type == 0)
       {
         item.Text = "";
         item.ImageIndex = 0;
@@ -61,13 +61,13 @@ namespace FangDaiWin
         item.Text = "";
         item.ImageIndex = 1;
       }
-      item.SubItems.Add(loanInfo.Sum.ToString("0.##"));
-      item.SubItems.Add(loanInfo.DueDay.ToString());
+      item.SubItems.Add(loanInfo.Loan.ToString("0.##"));
+      item.SubItems.Add(loanInfo.Months.ToString());
       item.SubItems.Add((loanInfo.Rate * 100).ToString("0.##") + "%");
-      item.SubItems.Add(loanInfo.Year.ToString("0.##"));
-      item.SubItems.Add(loanInfo.Month.ToString("0.##"));
-      item.SubItems.Add(loanInfo.Sum2.ToString("0.##"));
-      item.SubItems.Add(loanInfo.SumLX.ToString("0.##"));
+      item.SubItems.Add(loanInfo.FirstMonth.ToString("0.##"));
+      item.SubItems.Add(loanInfo.Decline.ToString("0.##"));
+      item.SubItems.Add(loanInfo.Interest.ToString("0.##"));
+      item.SubItems.Add(loanInfo.Total.ToString("0.##"));
       item.Tag = loanInfo;
 
       return item;
@@ -75,7 +75,7 @@ namespace FangDaiWin
 
     private ListViewItem updateListViewItem(ListViewItem lvItem, LoanInfo loanInfo)
     {
-      if (loanInfo.SelectReturnType == 0)
+      if (loanInfo.Type == 0)
       {
         lvItem.Text = "";
         lvItem.ImageIndex = 0;
@@ -85,13 +85,13 @@ namespace FangDaiWin
         lvItem.Text = "";
         lvItem.ImageIndex = 1;
       }
-      lvItem.SubItems[1].Text = loanInfo.Sum.ToString("0.##");
-      lvItem.SubItems[2].Text = loanInfo.DueDay.ToString();
+      lvItem.SubItems[1].Text = loanInfo.Loan.ToString("0.##");
+      lvItem.SubItems[2].Text = loanInfo.Months.ToString();
       lvItem.SubItems[3].Text = (loanInfo.Rate * 100).ToString("0.##") + "%";
-      lvItem.SubItems[4].Text = loanInfo.Year.ToString("0.##");
-      lvItem.SubItems[5].Text = loanInfo.Month.ToString("0.##");
-      lvItem.SubItems[6].Text = loanInfo.Sum2.ToString("0.##");
-      lvItem.SubItems[7].Text = loanInfo.SumLX.ToString("0.##");
+      lvItem.SubItems[4].Text = loanInfo.FirstMonth.ToString("0.##");
+      lvItem.SubItems[5].Text = loanInfo.Decline.ToString("0.##");
+      lvItem.SubItems[6].Text = loanInfo.Interest.ToString("0.##");
+      lvItem.SubItems[7].Text = loanInfo.Total.ToString("0.##");
       lvItem.Tag = loanInfo;
 
       return lvItem;
@@ -104,24 +104,24 @@ namespace FangDaiWin
       int year = 0;
       List<LoanMonthInfo> loanMonthInfos;
 
-      if (loanInfo.SelectReturnType == 0)
+      if (loanInfo.Type == 0)
       {
-        loanMonthInfos = BenXiManager.GetLoanMonthInfos(loanInfo.Sum, loanInfo.DueDay, loanInfo.Rate);
+        loanMonthInfos = BenXiManager.GetLoanMonthInfos(loanInfo.Loan, loanInfo.Months, loanInfo.Rate);
       }
       else
       {
-        loanMonthInfos = BenJinManager.GetLoanMonthInfos(loanInfo.Sum, loanInfo.DueDay, loanInfo.Rate);
+        loanMonthInfos = BenJinManager.GetLoanMonthInfos(loanInfo.Loan, loanInfo.Months, loanInfo.Rate);
       }
 
 
       foreach (LoanMonthInfo loanMonthInfo in loanMonthInfos)
       {
-        year = loanMonthInfo.Year;
+        year = loanMonthInfo.Index;
         lvItem = new ListViewItem(year.ToString());
-        lvItem.SubItems.Add(loanMonthInfo.Sum2.ToString("0.##"));
-        lvItem.SubItems.Add(loanMonthInfo.SumLX.ToString("0.##"));
-        lvItem.SubItems.Add(loanMonthInfo.SumBX.ToString("0.##"));
-        lvItem.SubItems.Add(loanMonthInfo.SumBXY.ToString("0.##"));
+        lvItem.SubItems.Add(loanMonthInfo.Total.ToString("0.##"));
+        lvItem.SubItems.Add(loanMonthInfo.Interest.ToString("0.##"));
+        lvItem.SubItems.Add(loanMonthInfo.Captial.ToString("0.##"));
+        lvItem.SubItems.Add(loanMonthInfo.LeftCaptial.ToString("0.##"));
         lvItem.Tag = loanMonthInfo;
         lvDetail.Items.Add(lvItem);
       }
@@ -149,8 +149,8 @@ namespace FangDaiWin
       var newLoanInfo = new FrmLoan((LoanInfo)item.Tag);
       if (newLoanInfo.ShowDialog() == DialogResult.OK)
       {
-        var loanInfo = (LoanInfo)newLoanInfo.Tag;
-        loanInfo.Calculate();
+        var loanInfo = newLoanInfo.LoanInfo;
+        LoanManager.Calc(loanInfo);
         updateListViewItem(item, loanInfo);
         fillLoanDetail(loanInfo);
       }

@@ -9,6 +9,7 @@ using System.Xml.Linq;
 using FangDaiWin.Config;
 using FangDaiWin.Config.Export;
 using FangDaiWin.Model;
+using FangDaiWin.Properties;
 using FangDaiWin.Utils;
 
 namespace FangDaiWin
@@ -154,14 +155,14 @@ namespace FangDaiWin
 					LoanInfo loanInfo=(LoanInfo)lvi.Tag;
 					sbExport.AppendLine(
 						string.Format(Resources.StringLoanExportFmt, (
-							loanInfo.LoanType == 0?Resources.StringCommercial:Resources.StringFund),
-					                      loanInfo.Fvalue,
-					                      loanInfo.Time,
+							loanInfo.Type == 0?Resources.StringCommercial:Resources.StringFund),
+					                      loanInfo.Loan,
+					                      loanInfo.Months,
 					                      loanInfo.Rate,
-					                      loanInfo.Discount,
-					                      loanInfo.Percentage,
-					                      loanInfo.RepaymentMethod,
-					                     loanInfo.Memo));
+					                      loanInfo.FirstMonth,
+					                      loanInfo.Decline,
+					                      loanInfo.Interest,
+					                     loanInfo.Total));
 				}
 				try
 				{
@@ -202,11 +203,11 @@ namespace FangDaiWin
 					sbExport.AppendLine(
 						string.Format(
 							Resources.StringLoanMonthExportFmt,
-					                      loanInfo.MonthOrder,
-					                      loanInfo.PrincipalMonthly.ToString("F2"),
-					                      loanInfo.InterestMonthly.ToString("F2"),
-					                      loanInfo.BillMonthly.ToString("F2"),
-					                      loanInfo.LeftPrincipal.ToString("F2")));
+					                      loanInfo.Index,
+					                      loanInfo.Captial.ToString("F2"),
+					                      loanInfo.Interest.ToString("F2"),
+					                      loanInfo.Total.ToString("F2"),
+					                      loanInfo.LeftCaptial.ToString("F2")));
 				}
 				try
 				{

@@ -38,7 +38,7 @@ namespace FangDaiWin
             FrmLoan frmLoanEdit = new FrmLoan((LoanInfo)lvItem.Tag);
             if (frmLoanEdit.ShowDialog() == DialogResult.OK)
             {
-                LoanInfo loan = (LoanInfo)frmLoanEdit.Tag;
+                LoanInfo loan = frmLoanEdit.LoanInfo;
                 this.updateListViewItem(lvItem, loan);
                 this.fillLoanDetail(loan);
             }

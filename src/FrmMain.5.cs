@@ -581,7 +581,7 @@ namespace FangDaiWin
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetFormLoan(object frmLoan)
 		{
-			return ((FrmLoan)frmLoan).Loan;
+			return ((FrmLoan)frmLoan).LoanInfo;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -18,7 +18,7 @@ namespace FangDaiWin
 		{
 			InitializeComponent();
 			lvwColumnSorter = new ListViewColumnSorter();
-			lvwColumnSorter.SortOrder = SortOrder.None;
+			lvwColumnSorter.Order = SortOrder.None;
 			lvLoan.ListViewItemSorter = lvwColumnSorter;
 			_upgradeUrl = "";
 			_message = "";
@@ -29,7 +29,7 @@ namespace FangDaiWin
 		{
 			string path = (string)AppDomain.CurrentDomain.GetData("DataDirectory") + "/loans.txt";
 			lvLoan.Items.Clear();
-			lvwColumnSorter.SortOrder = SortOrder.None;
+			lvwColumnSorter.Order = SortOrder.None;
 			if (!File.Exists(path))
 				return;
 			using (StreamReader sr = new StreamReader(path, Encoding.UTF8))
@@ -70,14 +70,14 @@ namespace FangDaiWin
 		private string getLineFromLoadInfo(LoanInfo loanInfo)
 		{
 			return "" +
-				loanInfo.sType.ToString() + "\t" +
-				loanInfo.hLoan.ToString() + "\t" +
-				loanInfo.sTime.ToString("yyyy-MM-dd") + "\t" +
-				loanInfo.hRate + "\t" +
-				loanInfo.fRate + "\t" +
-				loanInfo.Month.ToString() + "\t" +
-				loanInfo.Note + "\t" +
-				loanInfo.Flags.ToString();
+				loanInfo.Type.ToString() + "\t" +
+				loanInfo.Loan.ToString() + "\t" +
+				loanInfo.Months.ToString() + "\t" +
+				loanInfo.Rate + "\t" +
+				loanInfo.FirstMonth + "\t" +
+				loanInfo.Decline.ToString() + "\t" +
+				loanInfo.Interest + "\t" +
+				loanInfo.Total.ToString();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -85,14 +85,14 @@ namespace FangDaiWin
 		{
 			LoanInfo loanInfo = new LoanInfo();
 			string[] values = strLine.Split(new char[] { '\t' }, StringSplitOptions.RemoveEmptyEntries);
-			loanInfo.sType = (LoanType)(values[0] == "商贷" ? 0 : 1);
-			loanInfo.hLoan = double.Parse(values[1]);
-			loanInfo.sTime = DateTime.Parse(values[2]);
-			loanInfo.hRate = float.Parse(values[3]);
-			loanInfo.fRate = float.Parse(values[4]);
-			loanInfo.Month = Int32.Parse(values[5]);
-			loanInfo.Note = values[6];
-			loanInfo.Flags = UInt64.Parse(values[7]);
+			loanInfo.Type = (LoanType)(values[0] == "商贷" ? 0 : 1);
+			loanInfo.Loan = double.Parse(values[1]);
+			loanInfo.Months = Int32.Parse(values[2]);
+			loanInfo.Rate = double.Parse(values[3]);
+			loanInfo.FirstMonth = double.Parse(values[4]);
+			loanInfo.Decline = double.Parse(values[5]);
+			loanInfo.Interest = double.Parse(values[6]);
+			loanInfo.Total = double.Parse(values[7]);
 			return loanInfo;
 		}
 
@@ -164,13 +164,13 @@ namespace FangDaiWin
 			lvLoan.Columns.Clear();
 			ColumnHeader ch;
 			ch = new ColumnHeader(); ch.Text = "贷款类型"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
-			ch = new ColumnHeader(); ch.Text = "贷款金额(万)"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
-			ch = new ColumnHeader(); ch.Text = "开始时间"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
+			ch = new ColumnHeader(); ch.Text = "贷款金额(元)"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
 			ch = new ColumnHeader(); ch.Text = "总月份"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
-			ch = new ColumnHeader(); ch.Text = "浮动利率(%)"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
-			ch = new ColumnHeader(); ch.Text = "固定利率(%)"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
-			ch = new ColumnHeader(); ch.Text = "月总还款额"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
-			ch = new ColumnHeader(); ch.Text = "结束时间"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
+			ch = new ColumnHeader(); ch.Text = "年利率(%)"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
+			ch = new ColumnHeader(); ch.Text = "首月月供"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
+			ch = new ColumnHeader(); ch.Text = "每月递减"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
+			ch = new ColumnHeader(); ch.Text = "总利息"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
+			ch = new ColumnHeader(); ch.Text = "还款总额"; ch.Width = 100; ch.TextAlign = HorizontalAlignment.Right; lvLoan.Columns.Add(ch);
 			lvLoan.MouseDoubleClick += new MouseEventHandler(LvLoan_MouseDoubleClick);
 			lvLoan.AllowDrop = true;
 			lvLoan.ItemDrag += new ItemDragEventHandler(lvLoan_ItemDrag);

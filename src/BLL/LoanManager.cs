@@ -7,7 +7,7 @@ namespace FangDaiWin.BLL
 	{
 		public static void Calc(Model.LoanInfo loanInfo)
 		{ 
-			Model.LoanInfo loanInfo2 = Model.LoanType.Benxi == loanInfo.Type ? BenXiManager.Calc(loanInfo.Loan, loanInfo.Months, loanInfo.Rate) : BenJinManager.Calc(loanInfo.Loan, loanInfo.Months, loanInfo.Rate);
+			Model.LoanInfo loanInfo2 = Model.LoanType.BenXi == loanInfo.Type ? BenXiManager.Calc(loanInfo.Loan, loanInfo.Months, loanInfo.Rate) : BenJinManager.Calc(loanInfo.Loan, loanInfo.Months, loanInfo.Rate);
 			loanInfo.FirstMonth = loanInfo2.FirstMonth;
 			loanInfo.Decline = loanInfo2.Decline;
 			loanInfo.Interest = loanInfo2.Interest;
