@@ -33,7 +33,7 @@ namespace FangDaiWin.BLL
             {
                 return BenXiManager.GetLeftCaptical(loan, months, rate, monthsPaid);
             }
-            return BenXiManager.GetLeftCaptical(loan, months, rate, monthsPaid);
+            return BenJinManager.GetLeftCaptical(loan, months, rate, monthsPaid);
         }
 
 
@@ -44,7 +44,7 @@ namespace FangDaiWin.BLL
                 BenXiManager.CalcPaid((TiQianInfo)tiQianInfo);
             }else
             {
-                BenXiManager.CalcPaid((TiQianInfo)tiQianInfo);
+                BenJinManager.CalcPaid((TiQianInfo)tiQianInfo);
             }
         }
 
