@@ -249,7 +249,7 @@ namespace FangDaiWin
 		
 		void mTool_DropDownOpening(object sender, EventArgs e)
 		{
-			if (lvDetail.ShowGroups)
+			if (lvDetail.Visible)
 			{
 				mTool_DetailHide.Text = Resources.StringDetailMenuHide;
 			}

@@ -23,7 +23,7 @@ namespace FangDaiWin
             {
                 //显示
                 this.lvDetail.Visible = true;
-                this.splitter1.SplitPosition = 5;
+                this.lvLoan.Width = this.panel1.Width / 2;
                 lvLoan.Dock = DockStyle.Left;
             }
         }

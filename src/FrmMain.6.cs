@@ -542,6 +542,7 @@ namespace FangDaiWin
             // This must run before any window is created, otherwise it throws
             // InvalidOperationException.
             Application.SetCompatibleTextRenderingDefault(false);
+            AppDomain.CurrentDomain.SetData("DataDirectory", Application.StartupPath);
             // Blocks here, running the message loop, until the main form closes.
             Application.Run(new FrmMain());
         }

@@ -85,7 +85,7 @@ namespace FangDaiWin
 		{
 			LoanInfo loanInfo = new LoanInfo();
 			string[] values = strLine.Split(new char[] { '\t' }, StringSplitOptions.RemoveEmptyEntries);
-			loanInfo.Type = (LoanType)(values[0] == "商贷" ? 0 : 1);
+			loanInfo.Type = (LoanType)(values[0] == LoanType.BenXi.ToString() ? 0 : 1);
 			loanInfo.Loan = double.Parse(values[1]);
 			loanInfo.Months = Int32.Parse(values[2]);
 			loanInfo.Rate = double.Parse(values[3]);
