@@ -8,12 +8,6 @@ namespace FangDaiWin
     /// </summary>
     public class ListViewColumnSorter : IComparer
     {
-        public ListViewColumnSorter()
-        {
-            SortColumn = 0;
-            Order = SortOrder.None;
-        }
-
         /// <summary>
         /// 排序的列
         /// </summary>

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using FangDaiWin;
 using FangDaiWin.BLL;
 using FangDaiWin.Model;
 using Xunit;
