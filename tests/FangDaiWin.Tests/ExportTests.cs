@@ -44,7 +44,7 @@ namespace FangDaiWin.Tests
         }
 
         [Fact]
-        public void EmptyList_ShowsTheNoticeAndAFailedWriteShowsWhy()
+        public void EmptyLists_ShowTheNoticeOrDisableExport_AndAFailedWriteShowsWhy()
         {
             using (var form = Ui.OpenMain(_dir))
             {
@@ -56,6 +56,8 @@ namespace FangDaiWin.Tests
                     box.DialogResult = DialogResult.OK;
                 });
                 Assert.Equal("提示:没有可导出的数据。", notice);
+                Ui.Raise(Ui.Field<ContextMenuStrip>(form, "cMenuDetail"), "OnOpening", new System.ComponentModel.CancelEventArgs());
+                Assert.False(Ui.Field<ToolStripMenuItem>(form, "cMenuDetail_Export").Enabled);
 
                 Ui.AddLoan(form, LoanType.BenXi, 1000000, 0.049, 360);
                 string tooLong = Path.Combine(_dir, new string('a', 300) + ".txt");
