@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 using FangDaiWin.Model;
+using FangDaiWin.Properties;
 using System.IO;
 using System.Threading;
 using FangDaiWin.Utils;
@@ -50,9 +51,8 @@ namespace FangDaiWin
 			try
 			{
 				string fn = (string)AppDomain.CurrentDomain.GetData("DataDirectory") + "/loans.txt";
-				if (File.Exists(fn))
-					File.Delete(fn);
-				using (FileStream fs = new FileStream(fn, FileMode.Create))
+				string tmp = fn + ".tmp";
+				using (FileStream fs = new FileStream(tmp, FileMode.Create))
 				using (StreamWriter sw = new StreamWriter(fs))
 				{
 					foreach (ListViewItem lvi in lvLoan.Items)
@@ -62,8 +62,14 @@ namespace FangDaiWin
 					}
 					sw.Close();
 				}
+				if (File.Exists(fn))
+					File.Delete(fn);
+				File.Move(tmp, fn);
 			}
-			catch { }
+			catch (Exception ex)
+			{
+				MessageBox.Show(string.Format(Resources.FileDialogFileSaveFailedFmt, ex.Message, Resources.FileDialogSaveFailedESuffix), Resources.StringNotice, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

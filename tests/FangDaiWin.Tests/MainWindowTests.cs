@@ -116,6 +116,15 @@ namespace FangDaiWin.Tests
                 Assert.Equal(120, lvDetail.Items.Count);
                 Assert.Equal("0", lvDetail.Items[119].SubItems[4].Text);
             }
+
+            // a folder that can't be written to: the failed save is reported
+            using (var form = Ui.OpenMain(Path.Combine(_dir, "missing")))
+            {
+                Ui.AddLoan(form, LoanType.BenXi, 100000, 0.049, 12);
+                string message = null;
+                Ui.Answer(form.Close, box => { message = Ui.MessageText(box); box.DialogResult = DialogResult.OK; });
+                Assert.StartsWith("文件保存失败", message);
+            }
         }
 
         [Fact]
