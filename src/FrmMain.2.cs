@@ -154,6 +154,7 @@ namespace FangDaiWin
         updateListViewItem(item, loanInfo);
         fillLoanDetail(loanInfo);
       }
+      newLoanInfo.Dispose();
     }
 
     private void lvLoan_KeyDown(object sender, KeyEventArgs e)

@@ -42,8 +42,9 @@ namespace FangDaiWin
 				if (lvLoan.SelectedItems.Count > 0)
 				{
 					lvLoan.BeginUpdate();
-					foreach (ListViewItem lvi in lvLoan.SelectedItems)
+					for (int i = lvLoan.SelectedItems.Count - 1; i >= 0; i--)
 					{
+						ListViewItem lvi = lvLoan.SelectedItems[i];
 						int index = lvLoan.Items.IndexOf(lvi);
 						if (index == lvLoan.Items.Count - 1)
 						{
@@ -231,6 +232,7 @@ namespace FangDaiWin
 			{
 				addNewListViewItem(frmLoan.LoanInfo);
 			}
+			frmLoan.Dispose();
 		}
 
 		private void addNewListViewItem(LoanInfo loanInfo)

@@ -42,6 +42,7 @@ namespace FangDaiWin
                 this.updateListViewItem(lvItem, loan);
                 this.fillLoanDetail(loan);
             }
+            frmLoanEdit.Dispose();
         }
         private void cMenuLoan_Del_Click(object sender, EventArgs e)
         {
