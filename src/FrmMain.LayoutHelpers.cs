@@ -3,8 +3,7 @@
  * Forms, drawing, text or file type they expect, and make a single call on it. If an argument is
  * of the wrong type, the cast throws InvalidCastException before any work is done. The helpers
  * cover list sorting, drag-and-drop reordering, file dialogs, saving text in a named encoding,
- * menu and tool strip setup, timers, and form layout and configuration. Program.Main prepares the
- * visual settings and then runs FrmMain as the single message loop.
+ * menu and tool strip setup, timers, and form layout and configuration.
  */
 #region
 
@@ -527,24 +526,6 @@ namespace FangDaiWin
         internal static void PerformFormLayout(object control)
         {
             ((Control) control).PerformLayout();
-        }
-    }
-
-    internal static class Program
-    {
-        /// <summary>
-        ///     应用程序的主入口点
-        /// </summary>
-        [STAThread]
-        private static void Main()
-        {
-            Application.EnableVisualStyles();
-            // This must run before any window is created, otherwise it throws
-            // InvalidOperationException.
-            Application.SetCompatibleTextRenderingDefault(false);
-            AppDomain.CurrentDomain.SetData("DataDirectory", Application.StartupPath);
-            // Blocks here, running the message loop, until the main form closes.
-            Application.Run(new FrmMain());
         }
     }
 }
