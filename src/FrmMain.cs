@@ -8,13 +8,11 @@ using FangDaiWin.Properties;
 using System.IO;
 using System.Threading;
 using FangDaiWin.Utils;
-using System.Runtime.CompilerServices;
 
 namespace FangDaiWin
 {
 	public partial class FrmMain : Form
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public FrmMain()
 		{
 			InitializeComponent();
@@ -25,7 +23,6 @@ namespace FangDaiWin
 			_message = "";
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void initLoansData()
 		{
 			string path = (string)AppDomain.CurrentDomain.GetData("DataDirectory") + "/loans.txt";
@@ -45,7 +42,6 @@ namespace FangDaiWin
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void saveLoansData()
 		{
 			try
@@ -72,7 +68,6 @@ namespace FangDaiWin
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string getLineFromLoadInfo(LoanInfo loanInfo)
 		{
 			return "" +
@@ -86,7 +81,6 @@ namespace FangDaiWin
 				loanInfo.Total.ToString();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private LoanInfo getLoanInfoFromLine(string strLine)
 		{
 			LoanInfo loanInfo = new LoanInfo();
@@ -102,7 +96,6 @@ namespace FangDaiWin
 			return loanInfo;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FrmMain_Load(object sender, EventArgs e)
 		{
 			initLoanListView();
@@ -112,7 +105,6 @@ namespace FangDaiWin
 			new Thread(new ThreadStart(upgradeCheckService)).Start();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void upgradeCheckService()
 		{
 			string link = "", message = "";
@@ -125,7 +117,6 @@ namespace FangDaiWin
 
 		#region 关联网站
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void initMoreOnlines()
 		{
 			btnMoreOnlines.DropDownItems.Clear();
@@ -148,7 +139,6 @@ namespace FangDaiWin
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void onlineCalcMenuItem_Click(object sender, EventArgs e)
 		{
 			try
@@ -164,7 +154,6 @@ namespace FangDaiWin
 		#endregion
 
 		#region 贷款相关的设置
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void initLoanListView()
 		{
 			lvLoan.Columns.Clear();

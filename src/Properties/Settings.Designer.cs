@@ -7,20 +7,19 @@ namespace FangDaiWin.Properties
       [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
       private static global::FangDaiWin.Properties.Settings defaultInstance;
 
-      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public Settings()
       {
       }
 
       public static global::FangDaiWin.Properties.Settings Default
       {
-         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get
+         get
          {
             return defaultInstance;
          }
       }
 
-      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]static Settings()
+      static Settings()
       {
          defaultInstance = ((global::FangDaiWin.Properties.Settings)(global::System.Configuration.SettingsBase.Synchronized(new global::FangDaiWin.Properties.Settings())));
       }

@@ -8,7 +8,7 @@ namespace FangDaiWin.Utils
 {
    public class HtmlHelper
    {
-      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]private static string getHtmlSource(string strUrl)
+      private static string getHtmlSource(string strUrl)
       {
           string source = "";
           byte[] buffer;
@@ -52,7 +52,7 @@ namespace FangDaiWin.Utils
           }
           return source.Trim();
       }
-      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public static bool NeedUpGrade(Double curVersion, ref string upgradeUrl, ref string message)
+      public static bool NeedUpGrade(Double curVersion, ref string upgradeUrl, ref string message)
       {
          bool ret = false;
          string contents = GetString(4030);
@@ -78,7 +78,7 @@ namespace FangDaiWin.Utils
          }
          return ret;
       }
-      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal static string GetString(int id)
+      internal static string GetString(int id)
       {
          return (string)PRyNfW6mjuaTGj2S0j.x2e4SAFyXo7xT4t2H1.x18ZyIKtY(id);
       }
