@@ -106,8 +106,6 @@ namespace FangDaiWin.BLL
         public static double GetLeftCaptical(double loan, int months, double rate, int monthIndex)
         {
 
-            double monthRate = rate / 12.0;
-
             double captial = loan / months;  //月还款本金额
             double leftcaptical = loan - captial * monthIndex;
             return leftcaptical;

@@ -8,20 +8,20 @@ namespace FangDaiWin.BLL
 		public static List<Model.LoanMonthInfo> GetLoanMonthInfos(double loan, int months, double rate)
 		{ 
 			List<Model.LoanMonthInfo> list = new List<Model.LoanMonthInfo>();
-			double num = rate / 12.0;
-			double paymentMonth = BenXiManager.getPaymentMonth(loan, months, num);
-			double num2 = loan;
+			double monthRate = rate / 12.0;
+			double paymentMonth = getPaymentMonth(loan, months, monthRate);
+			double leftCapital = loan;
 			for (int i = 1; i <= months; i++)
 			{ 
 				Model.LoanMonthInfo loanMonthInfo = new Model.LoanMonthInfo();
 				loanMonthInfo.Index = i;
 				loanMonthInfo.Total = paymentMonth;
-				double num3 = num2 * num;
-				loanMonthInfo.Interest = num3;
-				double num4 = paymentMonth - num3;
-				loanMonthInfo.Captial = num4;
-				num2 -= num4;
-				loanMonthInfo.LeftCaptial = num2;
+				double interest = leftCapital * monthRate;
+				loanMonthInfo.Interest = interest;
+				double capital = paymentMonth - interest;
+				loanMonthInfo.Captial = capital;
+				leftCapital -= capital;
+				loanMonthInfo.LeftCaptial = leftCapital;
 				list.Add(loanMonthInfo);
 			}
 			return list;
@@ -29,9 +29,9 @@ namespace FangDaiWin.BLL
 
 		public static Model.LoanInfo Calc(double loan, int months, double rate)
 		{ 
-			double num = rate / 12.0;
-			double paymentMonth = BenXiManager.getPaymentMonth(loan, months, num);
-			double totalInterest = BenXiManager.getTotalInterest(months, num, loan, paymentMonth);
+			double monthRate = rate / 12.0;
+			double paymentMonth = getPaymentMonth(loan, months, monthRate);
+			double totalInterest = getTotalInterest(months, monthRate, loan, paymentMonth);
 			Model.LoanInfo results = new Model.LoanInfo();
 			results.Loan = loan;
 			results.Months = months;
@@ -45,45 +45,45 @@ namespace FangDaiWin.BLL
 
 		private static double getTotalInterest(int months, double monthRate, double loan, double monthPayment)
 		{ 
-			double num = loan;
-			double num2 = 0.0;
+			double leftCapital = loan;
+			double totalInterest = 0.0;
 			for (int i = 1; i <= months; i++)
 			{ 
-				double num3 = num * monthRate;
-				num2 += num3;
-				num -= monthPayment - num3;
+				double interest = leftCapital * monthRate;
+				totalInterest += interest;
+				leftCapital -= monthPayment - interest;
 			}
-			return num2;
+			return totalInterest;
 		}
 
 		private static double getPaymentMonth(double loan, int months, double monthRate)
 		{ 
-			return loan * monthRate * Math.Pow(1.0 + monthRate, (double)months) / (Math.Pow(1.0 + monthRate, (double)months) - 1.0);
+			return loan * monthRate * Math.Pow(1.0 + monthRate, months) / (Math.Pow(1.0 + monthRate, months) - 1.0);
 		}
 
 		public static int CalcMonths(double monthPayment, double loan, double monthRate)
 		{ 
 			double d = monthPayment / (monthPayment - loan * monthRate);
-			double num = 1.0 + monthRate;
-			return (int)Math.Ceiling(Math.Log(d, num));
+			double monthFactor = 1.0 + monthRate;
+			return (int)Math.Ceiling(Math.Log(d, monthFactor));
 		}
 
 		public static double GetLeftCaptical(double loan, int months, double rate, int monthIndex)
 		{ 
-			double num = rate / 12.0;
-			double paymentMonth = BenXiManager.getPaymentMonth(loan, months, num);
-			double num2 = loan;
+			double monthRate = rate / 12.0;
+			double paymentMonth = getPaymentMonth(loan, months, monthRate);
+			double leftCapital = loan;
 			for (int i = 1; i <= months; i++)
 			{ 
 				if (i > monthIndex)
 				{ 
 					break;
 				}
-				double num3 = num2 * num;
-				double num4 = paymentMonth - num3;
-				num2 -= num4;
+				double interest = leftCapital * monthRate;
+				double capital = paymentMonth - interest;
+				leftCapital -= capital;
 			}
-			return num2;
+			return leftCapital;
 		}
 
 		public static void CalcPaid(Model.TiQianInfo tiQianInfo)
@@ -92,31 +92,31 @@ namespace FangDaiWin.BLL
 			int months = tiQianInfo.Months;
 			double loan = tiQianInfo.Loan;
 			int monthsPaid = tiQianInfo.MonthsPaid;
-			double num = rate / 12.0;
-			double paymentMonth = BenXiManager.getPaymentMonth(loan, months, num);
-			double num2 = 0.0;
-			int num3 = 1;
-			double num4 = loan;
+			double monthRate = rate / 12.0;
+			double paymentMonth = getPaymentMonth(loan, months, monthRate);
+			double interestPaid = 0.0;
+			int i = 1;
+			double leftCapital = loan;
 			while (true)
 			{ 
-				if (num3 > months)
+				if (i > months)
 				{ 
 					break;
 				}
-				if (num3 > monthsPaid)
+				if (i > monthsPaid)
 				{ 
 					break;
 				}
-				double num5 = num4 * num;
-				num2 += num5;
-				double num6 = paymentMonth - num5;
-				num4 -= num6;
-				num3++;
+				double interest = leftCapital * monthRate;
+				interestPaid += interest;
+				double capital = paymentMonth - interest;
+				leftCapital -= capital;
+				i++;
 			}
-			tiQianInfo.Paid = paymentMonth * (double)monthsPaid;
-			tiQianInfo.LeftCapital = num4;
-			tiQianInfo.CapitalPaid = loan - num4;
-			tiQianInfo.InterestPaid = num2;
+			tiQianInfo.Paid = paymentMonth * monthsPaid;
+			tiQianInfo.LeftCapital = leftCapital;
+			tiQianInfo.CapitalPaid = loan - leftCapital;
+			tiQianInfo.InterestPaid = interestPaid;
 		}
 	}
 }

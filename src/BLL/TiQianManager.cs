@@ -37,14 +37,14 @@ namespace FangDaiWin.BLL
         }
 
 
-        private static void CalcPaid(int loanType, object tiQianInfo)
+        private static void CalcPaid(int loanType, TiQianInfo tiQianInfo)
         {
             if (loanType == 0)
             {
-                BenXiManager.CalcPaid((TiQianInfo)tiQianInfo);
+                BenXiManager.CalcPaid(tiQianInfo);
             }else
             {
-                BenJinManager.CalcPaid((TiQianInfo)tiQianInfo);
+                BenJinManager.CalcPaid(tiQianInfo);
             }
         }
 
