@@ -20,38 +20,38 @@ namespace FangDaiWin
       columnHeader = new ColumnHeader();
       columnHeader.Text = "期号";
       columnHeader.TextAlign = HorizontalAlignment.Right;
-      columnHeader.Width = (int)100.0;
+      columnHeader.Width = 100;
       lvDetail.Columns.Add(columnHeader);
 
       columnHeader = new ColumnHeader();
       columnHeader.Text = "月还款额";
       columnHeader.TextAlign = HorizontalAlignment.Right;
-      columnHeader.Width = (int)100.0;
+      columnHeader.Width = 100;
       lvDetail.Columns.Add(columnHeader);
 
       columnHeader = new ColumnHeader();
       columnHeader.Text = "月还款利息";
       columnHeader.TextAlign = HorizontalAlignment.Right;
-      columnHeader.Width = (int)100.0;
+      columnHeader.Width = 100;
       lvDetail.Columns.Add(columnHeader);
 
       columnHeader = new ColumnHeader();
       columnHeader.Text = "月还款本金";
       columnHeader.TextAlign = HorizontalAlignment.Right;
-      columnHeader.Width = (int)100.0;
+      columnHeader.Width = 100;
       lvDetail.Columns.Add(columnHeader);
 
       columnHeader = new ColumnHeader();
       columnHeader.Text = "本金剩余";
       columnHeader.TextAlign = HorizontalAlignment.Right;
-      columnHeader.Width = (int)100.0;
+      columnHeader.Width = 100;
       lvDetail.Columns.Add(columnHeader);
     }
 
     private ListViewItem newListViewItem(LoanInfo loanInfo)
     {
       ListViewItem item = new ListViewItem();
-      if (loanInfo.Type == 0)
+      if (loanInfo.Type == LoanType.BenXi)
       {
         item.Text = "";
         item.ImageIndex = 0;
@@ -75,7 +75,7 @@ namespace FangDaiWin
 
     private ListViewItem updateListViewItem(ListViewItem lvItem, LoanInfo loanInfo)
     {
-      if (loanInfo.Type == 0)
+      if (loanInfo.Type == LoanType.BenXi)
       {
         lvItem.Text = "";
         lvItem.ImageIndex = 0;
@@ -101,10 +101,9 @@ namespace FangDaiWin
     {
       lvDetail.Items.Clear();
       ListViewItem lvItem;
-      int year = 0;
       List<LoanMonthInfo> loanMonthInfos;
 
-      if (loanInfo.Type == 0)
+      if (loanInfo.Type == LoanType.BenXi)
       {
         loanMonthInfos = BenXiManager.GetLoanMonthInfos(loanInfo.Loan, loanInfo.Months, loanInfo.Rate);
       }
@@ -116,8 +115,7 @@ namespace FangDaiWin
 
       foreach (LoanMonthInfo loanMonthInfo in loanMonthInfos)
       {
-        year = loanMonthInfo.Index;
-        lvItem = new ListViewItem(year.ToString());
+        lvItem = new ListViewItem(loanMonthInfo.Index.ToString());
         lvItem.SubItems.Add(loanMonthInfo.Total.ToString("0.##"));
         lvItem.SubItems.Add(loanMonthInfo.Interest.ToString("0.##"));
         lvItem.SubItems.Add(loanMonthInfo.Captial.ToString("0.##"));
@@ -146,15 +144,15 @@ namespace FangDaiWin
       {
         return;
       }
-      var newLoanInfo = new FrmLoan((LoanInfo)item.Tag);
-      if (newLoanInfo.ShowDialog() == DialogResult.OK)
+      var frmLoan = new FrmLoan((LoanInfo)item.Tag);
+      if (frmLoan.ShowDialog() == DialogResult.OK)
       {
-        var loanInfo = newLoanInfo.LoanInfo;
+        var loanInfo = frmLoan.LoanInfo;
         LoanManager.Calc(loanInfo);
         updateListViewItem(item, loanInfo);
         fillLoanDetail(loanInfo);
       }
-      newLoanInfo.Dispose();
+      frmLoan.Dispose();
     }
 
     private void lvLoan_KeyDown(object sender, KeyEventArgs e)

@@ -34,7 +34,7 @@ namespace FangDaiWin
             {
                 return;
             }
-            lvItem = (ListViewItem)(this.lvLoan.SelectedItems[0]);
+            lvItem = this.lvLoan.SelectedItems[0];
             FrmLoan frmLoanEdit = new FrmLoan((LoanInfo)lvItem.Tag);
             if (frmLoanEdit.ShowDialog() == DialogResult.OK)
             {
@@ -53,7 +53,7 @@ namespace FangDaiWin
             if (MessageBox.Show("您确认删除该贷款方案吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 ListViewItem lvItem = lvLoan.SelectedItems[0];
-                ListViewItem nextItem = FrmMain.GetNextListViewItem(lvItem);
+                ListViewItem nextItem = GetNextListViewItem(lvItem);
                 this.lvDetail.Items.Clear();
                 if (nextItem != null) nextItem.Selected = true;
                 this.lvLoan.Items.Remove(lvItem);
@@ -149,9 +149,9 @@ namespace FangDaiWin
             if (index == 0)
             {
                 if (lvItemCount < 2) return null;
-                return (ListViewItem)((ListViewItem)lvItem).ListView.Items[1];
+                return ((ListViewItem)lvItem).ListView.Items[1];
             }
-            return (ListViewItem)((ListViewItem)lvItem).ListView.Items[index - 1];
+            return ((ListViewItem)lvItem).ListView.Items[index - 1];
         }
         #endregion
 

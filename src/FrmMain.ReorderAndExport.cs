@@ -97,10 +97,8 @@ namespace FangDaiWin
 		
 		private void lvLoan_DragOver(object sender, DragEventArgs e)
 		{
-			Point point = new Point(e.X, e.Y);
-			
-			Point p = lvLoan.PointToClient(point);
-			ListViewItem aimLvi = (ListViewItem)lvLoan.GetItemAt(p.X, p.Y);
+			Point p = lvLoan.PointToClient(new Point(e.X, e.Y));
+			ListViewItem aimLvi = lvLoan.GetItemAt(p.X, p.Y);
 
 			if(aimLvi!=null)
 			{
@@ -116,10 +114,8 @@ namespace FangDaiWin
 			
 			if (draggedItem != null)
 			{
-				Point point = new Point(e.X, e.Y);
-
-				Point p = lvLoan.PointToClient(point);
-				ListViewItem aimLvi = (ListViewItem)lvLoan.GetItemAt(p.X, p.Y);
+				Point p = lvLoan.PointToClient(new Point(e.X, e.Y));
+				ListViewItem aimLvi = lvLoan.GetItemAt(p.X, p.Y);
 
 				if (aimLvi != null)
 				{
@@ -142,7 +138,6 @@ namespace FangDaiWin
 				return;
 			}
 			SaveFileDialog saveFile = new SaveFileDialog();
-			string fileName = null;
 			StringBuilder sbExport = new StringBuilder();
 			sbExport.AppendLine(Resources.StringLoanExportTitle);
 			
@@ -150,13 +145,12 @@ namespace FangDaiWin
 			saveFile.RestoreDirectory = true;
 			if (saveFile.ShowDialog() == DialogResult.OK)
 			{
-				fileName = saveFile.FileName;
 				foreach(ListViewItem lvi in lvLoan.Items)
 				{
 					LoanInfo loanInfo=(LoanInfo)lvi.Tag;
 					sbExport.AppendLine(
 						string.Format(Resources.StringLoanExportFmt, (
-							loanInfo.Type == 0?Resources.StringCommercial:Resources.StringFund),
+							loanInfo.Type == LoanType.BenXi?Resources.StringCommercial:Resources.StringFund),
 					                      loanInfo.Loan,
 					                      loanInfo.Months,
 					                      loanInfo.Rate,
@@ -167,7 +161,7 @@ namespace FangDaiWin
 				}
 				try
 				{
-					FileEncoding.WriteAllText(fileName, sbExport.ToString(), FileEncoding.GB2312);
+					FileEncoding.WriteAllText(saveFile.FileName, sbExport.ToString(), FileEncoding.GB2312);
 				} catch (Exception ex)
 				{
 					MessageBox.Show(string.Format(Resources.FileDialogFileSaveFailedFmt, ex.Message, Resources.FileDialogSaveFailedESuffix), Resources.StringNotice, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -188,7 +182,6 @@ namespace FangDaiWin
 				return;
 			}
 			SaveFileDialog saveFile = new SaveFileDialog();
-			string fileName = null;
 			StringBuilder sbExport = new StringBuilder();
 			sbExport.AppendLine(Resources.StringLoanMonthExportTitle);
 
@@ -197,7 +190,6 @@ namespace FangDaiWin
 			saveFile.RestoreDirectory = true;
 			if (saveFile.ShowDialog() == DialogResult.OK)
 			{
-				fileName = saveFile.FileName;
 				foreach(ListViewItem lvi in lvDetail.Items)
 				{
 					LoanMonthInfo loanInfo=(LoanMonthInfo)lvi.Tag;
@@ -212,7 +204,7 @@ namespace FangDaiWin
 				}
 				try
 				{
-					FileEncoding.WriteAllText(fileName, sbExport.ToString(), FileEncoding.GB2312);
+					FileEncoding.WriteAllText(saveFile.FileName, sbExport.ToString(), FileEncoding.GB2312);
 				} catch (Exception ex)
 				{
 					MessageBox.Show(string.Format(Resources.FileDialogFileSaveFailedFmt, ex.Message, Resources.FileDialogSaveFailedESuffix), Resources.StringNotice, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -222,7 +214,7 @@ namespace FangDaiWin
 
 		void cMenuDetail_Opening(object sender, CancelEventArgs e)
 		{
-			cMenuDetail_Export.Enabled = lvDetail.Items.Count == 0 ? false : true;
+			cMenuDetail_Export.Enabled = lvDetail.Items.Count != 0;
 		}
 
 		void btnNew_Click(object sender, EventArgs e)

@@ -54,7 +54,7 @@ namespace FangDaiWin
 					foreach (ListViewItem lvi in lvLoan.Items)
 					{
 						LoanInfo loanInfo = (LoanInfo)lvi.Tag;
-						sw.WriteLine(getLineFromLoadInfo(loanInfo));
+						sw.WriteLine(getLineFromLoanInfo(loanInfo));
 					}
 					sw.Close();
 				}
@@ -68,10 +68,9 @@ namespace FangDaiWin
 			}
 		}
 
-		private string getLineFromLoadInfo(LoanInfo loanInfo)
+		private string getLineFromLoanInfo(LoanInfo loanInfo)
 		{
-			return "" +
-				loanInfo.Type.ToString() + "\t" +
+			return loanInfo.Type.ToString() + "\t" +
 				loanInfo.Loan.ToString() + "\t" +
 				loanInfo.Months.ToString() + "\t" +
 				loanInfo.Rate + "\t" +
@@ -85,7 +84,7 @@ namespace FangDaiWin
 		{
 			LoanInfo loanInfo = new LoanInfo();
 			string[] values = strLine.Split(new char[] { '\t' }, StringSplitOptions.RemoveEmptyEntries);
-			loanInfo.Type = (LoanType)(values[0] == LoanType.BenXi.ToString() ? 0 : 1);
+			loanInfo.Type = values[0] == LoanType.BenXi.ToString() ? LoanType.BenXi : LoanType.BenJin;
 			loanInfo.Loan = double.Parse(values[1]);
 			loanInfo.Months = Int32.Parse(values[2]);
 			loanInfo.Rate = double.Parse(values[3]);
